@@ -26,20 +26,15 @@ public class AdMobeController : MonoBehaviour {
 	}
 
 	private void RequestBanner(){
-		string adUnitId = idBaner;
-		bannerView = new BannerView (adUnitId, AdSize.SmartBanner, AdPosition.Top);
+		bannerView = new BannerView (idBaner, AdSize.SmartBanner, AdPosition.Top);
 		AdRequest request = new AdRequest.Builder ().Build ();
 		bannerView.AdFailedToLoad += HandleAdFailedToLoad;
 		bannerView.LoadAd (request);
 	}
 
 	private void InitInterstitial(){
-		string adUnitId;
-
-		adUnitId = idInterstitial;
-
 		// Initialize an InterstitialAd.
-		interstitial = new InterstitialAd(adUnitId);
+		interstitial = new InterstitialAd(idInterstitial);
 		interstitial.AdLoaded += HandleInterstitialAdLoaded;
 		LoadInterstitial ();
 	}
