@@ -66,7 +66,6 @@ public class MainController : MonoBehaviour {
 
 	IEnumerator Scaner(){
 		scaning = true;
-		float time = 5f;
 		float yPos = half;
 		while(true){
 			curT += Time.deltaTime;
